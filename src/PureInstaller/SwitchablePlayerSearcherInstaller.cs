@@ -1,0 +1,26 @@
+using Arbor;
+using UnityEngine;
+using Zenject;
+using System.Runtime.CompilerServices;
+
+namespace MELRERO.AIs.Installer.PureInstaller
+{
+    /// <summary>
+    /// Installed with a collider and three floats, passed in the order search radius, view angle,
+    /// flee distance. The last generic argument must name this class itself.
+    /// </summary>
+    public class SwitchablePlayerSearcherInstaller : Zenject.Installer<Collider, float, float, float, SwitchablePlayerSearcherInstaller>
+    {
+        public UnityEngine.Collider _collider;
+        
+        public float _searchArea;
+        
+        public float _searchAngle;
+        
+        public float _runAwayArea;
+        
+        public override void InstallBindings()
+        {
+        }
+    }
+}
