@@ -1,0 +1,45 @@
+// Does the host's part, as the game and Zenject's context would, and prints what each job gave.
+using System;
+using Arbor.BehaviourTree;
+using Il2CppInterop.Runtime;
+using Il2CppInterop.Runtime.Runtime;
+using MELRERO.AIs.Installer;
+using MELRERO.AIs.Installer.PureInstaller;
+using MELRERO.Input.Domain.Interface;
+using UnityEngine;
+
+static IntPtr NewNative(string assembly, string ns, string name) =>
+    IL2CPP.il2cpp_object_new(IL2CPP.GetIl2CppClass(assembly, ns, name));
+static string Show(Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase wrapper) =>
+    wrapper == null ? "null" : $"0x{wrapper.Pointer:X}";
+
+var field = new FieldAIInstaller();
+var player = new PlayerAIInstaller();
+var temptation = new TemptationInstaller();
+var enemyData = new EnemyAIDataInstaller();
+
+field._projectileEffectParent = new Transform(NewNative("UnityEngine.CoreModule.dll", "UnityEngine", "Transform"));
+player.belgianRectWidth = 2.5f;
+player.maxPlayerAttacked = 3;
+player.gridCapacity = 64;
+player._behaviourTreeInternal = new BehaviourTreeInternal(NewNative("Arbor.dll", "Arbor.BehaviourTree", "BehaviourTreeInternal"));
+temptation.inputEvents = new BaseInputEvents(NewNative("MELRERO.Input.dll", "MELRERO.Input.Domain.Interface", "BaseInputEvents"));
+
+var fieldAgain = new FieldAIInstaller(field.Pointer);
+var playerAgain = new PlayerAIInstaller(player.Pointer);
+var temptationAgain = new TemptationInstaller(temptation.Pointer);
+Console.WriteLine("Settings read back through a second wrapper on the same native object:");
+Console.WriteLine($"FieldAIInstaller._projectileEffectParent: {Show(fieldAgain._projectileEffectParent)}");
+Console.WriteLine($"PlayerAIInstaller: belgianRectWidth {playerAgain.belgianRectWidth}, maxPlayerAttacked {playerAgain.maxPlayerAttacked}, " +
+    $"gridCapacity {playerAgain.gridCapacity}, _behaviourTreeInternal {Show(playerAgain._behaviourTreeInternal)}, " +
+    $"body {Show(playerAgain.body)}");
+Console.WriteLine($"TemptationInstaller.inputEvents: {Show(temptationAgain.inputEvents)}");
+
+fieldAgain.InstallBindings();
+playerAgain.InstallBindings();
+temptationAgain.InstallBindings();
+enemyData.InstallBindings();
+
+Console.WriteLine("Native calls:");
+foreach (var call in NativeRuntime.Calls)
+    Console.WriteLine($"  {call.Class}.{call.Method} on 0x{call.Object:X}");
