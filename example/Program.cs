@@ -2,6 +2,7 @@
 using System;
 using Arbor.BehaviourTree;
 using Il2CppInterop.Runtime;
+using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Il2CppInterop.Runtime.Runtime;
 using MELRERO.AIs.Installer;
 using MELRERO.AIs.Installer.PureInstaller;
@@ -17,6 +18,7 @@ var field = new FieldAIInstaller();
 var player = new PlayerAIInstaller();
 var temptation = new TemptationInstaller();
 var enemyData = new EnemyAIDataInstaller();
+var sharedInfo = new SharedInfoInstaller();
 
 field._projectileEffectParent = new Transform(NewNative("UnityEngine.CoreModule.dll", "UnityEngine", "Transform"));
 player.belgianRectWidth = 2.5f;
@@ -39,6 +41,13 @@ fieldAgain.InstallBindings();
 playerAgain.InstallBindings();
 temptationAgain.InstallBindings();
 enemyData.InstallBindings();
+sharedInfo.InstallBindings();
+
+var types = new Il2CppReferenceArray<Il2CppSystem.Type>(3L);
+PlayerAITypeData.Types = types;
+Console.WriteLine($"PlayerAITypeData.Types: {Show(PlayerAITypeData.Types)} (the array set: {Show(types)})");
+PlayerAITypeData.Types = null;
+Console.WriteLine($"PlayerAITypeData.Types after clearing: {Show(PlayerAITypeData.Types)}");
 
 Console.WriteLine("Native calls:");
 foreach (var call in NativeRuntime.Calls)

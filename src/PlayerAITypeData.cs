@@ -11,7 +11,7 @@ namespace MELRERO.AIs.Installer
         {
             // Order matters: the class pointer must be resolved and initialised before the field
             // lookup uses it.
-            Il2CppClassPointerStore<PlayerAITypeData>.NativeClassPtr = IL2CPP.GetIl2CppClass("ST.AI.Installer.dll", "ST.AIs.Installer", "PlayerAITypeData");
+            Il2CppClassPointerStore<PlayerAITypeData>.NativeClassPtr = IL2CPP.GetIl2CppClass("MELRERO.AI.Installer.dll", "MELRERO.AIs.Installer", "PlayerAITypeData");
             IL2CPP.il2cpp_runtime_class_init(Il2CppClassPointerStore<PlayerAITypeData>.NativeClassPtr);
             PlayerAITypeData.NativeFieldInfoPtr_Types = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<PlayerAITypeData>.NativeClassPtr, "Types");
         }

@@ -1,5 +1,5 @@
 // Stands in for the game's other generated wrappers (Il2CppSystem, UnityEngine, Arbor and the game's input
-// assembly): each wraps a native object by its pointer and nothing more.
+// assembly): each wraps a native object by its pointer; Type also names its native class, for arrays of it.
 using System;
 
 namespace Il2CppSystem
@@ -13,6 +13,9 @@ namespace Il2CppSystem
 
     public class Type : Object
     {
+        static Type() => Il2CppInterop.Runtime.Il2CppClassPointerStore<Type>.NativeClassPtr =
+            Il2CppInterop.Runtime.IL2CPP.GetIl2CppClass("mscorlib.dll", "System", "Type");
+
         public Type(IntPtr pointer) : base(pointer)
         {
         }

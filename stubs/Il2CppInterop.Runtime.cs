@@ -22,6 +22,9 @@ namespace Il2CppInterop.Runtime
 
         public static IntPtr il2cpp_object_new(IntPtr klass) => NativeRuntime.Allocate(NativeRuntime.Get<NativeClass>(klass), 0);
 
+        public static IntPtr il2cpp_array_new(IntPtr elementTypeInfo, ulong length) =>
+            NativeRuntime.NewArray(NativeRuntime.Get<NativeClass>(elementTypeInfo), (long)length);
+
         public static uint il2cpp_field_get_offset(IntPtr field) => (uint)NativeRuntime.Get<NativeField>(field).Offset;
 
         // As in il2cpp, a reference is got as the object pointer written to value, and set as value itself.
@@ -86,6 +89,11 @@ namespace Il2CppInterop.Runtime.InteropTypes.Arrays
     public class Il2CppReferenceArray<T> : Il2CppObjectBase where T : Il2CppObjectBase
     {
         public Il2CppReferenceArray(IntPtr pointer) : base(pointer)
+        {
+        }
+
+        public Il2CppReferenceArray(long size)
+            : base(IL2CPP.il2cpp_array_new(Il2CppClassPointerStore<T>.NativeClassPtr, (ulong)size))
         {
         }
     }

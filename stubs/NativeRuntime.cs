@@ -116,6 +116,21 @@ namespace Il2CppInterop.Runtime.Runtime
             return obj;
         }
 
+        /// <summary>An array of length references: its class, named after the element's, then the length at offset
+        /// 3 pointers, then the elements.</summary>
+        internal static IntPtr NewArray(NativeClass element, long length)
+        {
+            var arrayClass = FindClass(element.Assembly, element.Namespace, element.Name + "[]");
+            if (arrayClass == IntPtr.Zero)
+            {
+                arrayClass = DefineClass(element.Assembly, element.Namespace, element.Name + "[]");
+                Get<NativeClass>(arrayClass).InstanceSize = 4 * IntPtr.Size;
+            }
+            var array = Allocate(Get<NativeClass>(arrayClass), (int)length * IntPtr.Size);
+            *(long*)(array + 3 * IntPtr.Size) = length;
+            return array;
+        }
+
         /// <summary>The method of that name on the object's own class or the nearest class above it.</summary>
         internal static IntPtr VirtualMethod(IntPtr obj, IntPtr method)
         {

@@ -1,6 +1,7 @@
 using System;
 using Arbor.BehaviourTree;
 using Il2CppInterop.Runtime;
+using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Il2CppInterop.Runtime.Runtime;
 using MELRERO.AIs.Installer;
 using MELRERO.AIs.Installer.PureInstaller;
@@ -21,6 +22,7 @@ public class InstallerTests
         { Ai, "PlayerAIInstaller", 0x06000003, () => new PlayerAIInstaller(), p => new PlayerAIInstaller(p) },
         { Ai, "TemptationInstaller", 0x06000006, () => new TemptationInstaller(), p => new TemptationInstaller(p) },
         { Pure, "EnemyAIDataInstaller", 0x06000008, () => new EnemyAIDataInstaller(), p => new EnemyAIDataInstaller(p) },
+        { Pure, "SharedInfoInstaller", 0x0600000A, () => new SharedInfoInstaller(), p => new SharedInfoInstaller(p) },
     };
 
     private static T New<T>(string assembly, string ns, string name, Func<IntPtr, T> wrap) =>
@@ -97,5 +99,15 @@ public class InstallerTests
         Assert.Equal(events.Pointer, new TemptationInstaller(temptation.Pointer).inputEvents.Pointer);
         temptation.inputEvents = null;
         Assert.Null(new TemptationInstaller(temptation.Pointer).inputEvents);
+    }
+
+    [Fact]
+    public void PlayerAITypesReadBackTheArraySetAndNullWhenCleared()
+    {
+        var types = new Il2CppReferenceArray<Il2CppSystem.Type>(2L);
+        PlayerAITypeData.Types = types;
+        Assert.Equal(types.Pointer, PlayerAITypeData.Types.Pointer);
+        PlayerAITypeData.Types = null;
+        Assert.Null(PlayerAITypeData.Types);
     }
 }

@@ -13,7 +13,7 @@ namespace MELRERO.AIs.Installer.PureInstaller
 
 		static SharedInfoInstaller()
 		{
-			Il2CppClassPointerStore<SharedInfoInstaller>.NativeClassPtr = IL2CPP.GetIl2CppClass("ST.AI.Installer.dll", "ST.AIs.Installer.PureInstaller", "SharedInfoInstaller");
+			Il2CppClassPointerStore<SharedInfoInstaller>.NativeClassPtr = IL2CPP.GetIl2CppClass("MELRERO.AI.Installer.dll", "MELRERO.AIs.Installer.PureInstaller", "SharedInfoInstaller");
 			IntPtr classPtr = Il2CppClassPointerStore<SharedInfoInstaller>.NativeClassPtr;
 			// Runs the native static initializer before any method lookup or call on this class.
 			IL2CPP.il2cpp_runtime_class_init(classPtr);
