@@ -8,6 +8,7 @@ using MELRERO.AIs.Installer;
 using MELRERO.AIs.Installer.PureInstaller;
 using MELRERO.Input.Domain.Interface;
 using UnityEngine;
+using Zenject;
 
 static IntPtr NewNative(string assembly, string ns, string name) =>
     IL2CPP.il2cpp_object_new(IL2CPP.GetIl2CppClass(assembly, ns, name));
@@ -48,6 +49,17 @@ PlayerAITypeData.Types = types;
 Console.WriteLine($"PlayerAITypeData.Types: {Show(PlayerAITypeData.Types)} (the array set: {Show(types)})");
 PlayerAITypeData.Types = null;
 Console.WriteLine($"PlayerAITypeData.Types after clearing: {Show(PlayerAITypeData.Types)}");
+
+var container = new DiContainer();
+var collider = new Collider(NewNative("UnityEngine.PhysicsModule.dll", "UnityEngine", "Collider"));
+SwitchablePlayerSearcherInstaller.Install(container, collider, 10f, 90f, 5f);
+VisiblePlayerSearcherInstaller.Install(container, collider, 20f, 60f, 8f);
+var switchable = container.Resolve<SwitchablePlayerSearcherInstaller>();
+var visible = container.Resolve<VisiblePlayerSearcherInstaller>();
+Console.WriteLine($"SwitchablePlayerSearcherInstaller in the container: collider {Show(switchable._collider)}, " +
+    $"searchArea {switchable._searchArea}, searchAngle {switchable._searchAngle}, runAwayArea {switchable._runAwayArea}");
+Console.WriteLine($"VisiblePlayerSearcherInstaller in the container: collider {Show(visible._collider)}, " +
+    $"searchArea {visible._searchArea}, searchAngle {visible._searchAngle}, runAwayArea {visible._runAwayArea}");
 
 Console.WriteLine("Native calls:");
 foreach (var call in NativeRuntime.Calls)

@@ -8,6 +8,7 @@ using MELRERO.AIs.Installer.PureInstaller;
 using MELRERO.Input.Domain.Interface;
 using UnityEngine;
 using Xunit;
+using Zenject;
 
 // The native runtime stand-in records every call in one list.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -109,5 +110,18 @@ public class InstallerTests
         Assert.Equal(types.Pointer, PlayerAITypeData.Types.Pointer);
         PlayerAITypeData.Types = null;
         Assert.Null(PlayerAITypeData.Types);
+    }
+
+    [Fact]
+    public void SearcherInstallersBindThemselvesWithTheirColliderAndValuesInOrder()
+    {
+        var collider = New("UnityEngine.PhysicsModule.dll", "UnityEngine", "Collider", p => new Collider(p));
+        var container = new DiContainer();
+        SwitchablePlayerSearcherInstaller.Install(container, collider, 1f, 2f, 3f);
+        VisiblePlayerSearcherInstaller.Install(container, collider, 4f, 5f, 6f);
+        var switchable = container.Resolve<SwitchablePlayerSearcherInstaller>();
+        var visible = container.Resolve<VisiblePlayerSearcherInstaller>();
+        Assert.Equal((collider, 1f, 2f, 3f), (switchable._collider, switchable._searchArea, switchable._searchAngle, switchable._runAwayArea));
+        Assert.Equal((collider, 4f, 5f, 6f), (visible._collider, visible._searchArea, visible._searchAngle, visible._runAwayArea));
     }
 }

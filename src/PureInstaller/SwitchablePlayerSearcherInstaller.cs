@@ -19,8 +19,17 @@ namespace MELRERO.AIs.Installer.PureInstaller
         
         public float _runAwayArea;
         
+        public SwitchablePlayerSearcherInstaller(Collider collider, float searchArea, float searchAngle, float runAwayArea)
+        {
+            _collider = collider;
+            _searchArea = searchArea;
+            _searchAngle = searchAngle;
+            _runAwayArea = runAwayArea;
+        }
+        
         public override void InstallBindings()
         {
+            Container.BindInstance(this);
         }
     }
 }
