@@ -12,14 +12,14 @@ using System.Runtime.InteropServices;
 namespace Il2CppInterop.Runtime.Runtime
 {
     /// <summary>A native class, field or method; its handle is what the il2cpp_* calls pass around.</summary>
-    public abstract class NativeHandle
+    internal abstract class NativeHandle
     {
         protected NativeHandle() => Ptr = GCHandle.ToIntPtr(GCHandle.Alloc(this));
 
         public IntPtr Ptr { get; }
     }
 
-    public sealed class NativeClass : NativeHandle
+    internal sealed class NativeClass : NativeHandle
     {
         public string Assembly, Namespace, Name;
         public NativeClass Parent;
@@ -30,13 +30,13 @@ namespace Il2CppInterop.Runtime.Runtime
         public string FullName => Namespace + "." + Name;
     }
 
-    public sealed class NativeField : NativeHandle
+    internal sealed class NativeField : NativeHandle
     {
         public int Offset;
         public IntPtr StaticData;
     }
 
-    public sealed class NativeMethod : NativeHandle
+    internal sealed class NativeMethod : NativeHandle
     {
         public NativeClass Owner;
         public string Name, FailMessage;
@@ -102,9 +102,9 @@ namespace Il2CppInterop.Runtime.Runtime
         /// <summary>Makes the native method throw message when it runs; null makes it run again.</summary>
         public static void Fail(IntPtr method, string message) => Get<NativeMethod>(method).FailMessage = message;
 
-        public static string ExceptionMessage(IntPtr exception) => ExceptionMessages[exception];
+        internal static string ExceptionMessage(IntPtr exception) => ExceptionMessages[exception];
 
-        public static T Get<T>(IntPtr handle) where T : NativeHandle => (T)GCHandle.FromIntPtr(handle).Target;
+        internal static T Get<T>(IntPtr handle) where T : NativeHandle => (T)GCHandle.FromIntPtr(handle).Target;
 
         internal static IntPtr FindClass(string assembly, string ns, string name) =>
             Classes.FirstOrDefault(c => c.Assembly == assembly && c.Namespace == ns && c.Name == name)?.Ptr ?? IntPtr.Zero;
