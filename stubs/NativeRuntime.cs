@@ -81,9 +81,6 @@ namespace Il2CppInterop.Runtime.Runtime
                 Assembly = assembly, Namespace = ns, Name = name, Parent = parentClass,
                 InstanceSize = parentClass?.InstanceSize ?? 2 * IntPtr.Size,
             };
-            if (parentClass != null)
-                foreach (var field in parentClass.Fields)
-                    klass.Fields.Add(field.Key, field.Value);
             foreach (var field in fields)
             {
                 klass.Fields[field] = new NativeField { Offset = klass.InstanceSize };
