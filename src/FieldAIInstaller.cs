@@ -46,12 +46,10 @@ public class FieldAIInstaller : MonoInstaller
     [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 900693, XrefRangeEnd = 900763, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
     public override unsafe void InstallBindings()
     {
-        System.IntPtr object0Ptr = this.Pointer;
         System.IntPtr exc = default;
-        System.IntPtr* args = null;
         // The method is resolved on the object itself, so a native override of InstallBindings is
         // the one that runs.
-        IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(this.Pointer, NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), object0Ptr, (void**)args, ref exc);
+        IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(this.Pointer, NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), this.Pointer, null, ref exc);
         // An exception thrown in native code is rethrown here as a managed one.
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
@@ -60,10 +58,8 @@ public class FieldAIInstaller : MonoInstaller
     [CachedScanResults(RefRangeStart = 75368, RefRangeEnd = 75380, XrefRangeStart = 75368, XrefRangeEnd = 75380, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
     public unsafe FieldAIInstaller() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<FieldAIInstaller>.NativeClassPtr))
     {
-        System.IntPtr object0Ptr = base.Pointer;
         System.IntPtr exc = default;
-        System.IntPtr* args = null;
-        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exc);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 

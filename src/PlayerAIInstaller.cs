@@ -116,12 +116,10 @@ public class PlayerAIInstaller : MonoInstaller
     [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 900763, XrefRangeEnd = 900861, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
     public override unsafe void InstallBindings()
     {
-        System.IntPtr object0Ptr = this.Pointer;
         System.IntPtr exc = default;
-        System.IntPtr* args = null;
         // The method is looked up on this object, so an override in a native subclass is invoked.
         // Failures surface through the check below.
-        IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(this.Pointer, NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), object0Ptr, (void**)args, ref exc);
+        IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(this.Pointer, NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), this.Pointer, null, ref exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
@@ -133,10 +131,8 @@ public class PlayerAIInstaller : MonoInstaller
     [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 900861, XrefRangeEnd = 900979, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
     public unsafe PlayerAIInstaller() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<PlayerAIInstaller>.NativeClassPtr))
     {
-        System.IntPtr object0Ptr = base.Pointer;
         System.IntPtr exc = default;
-        System.IntPtr* args = null;
-        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exc);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 

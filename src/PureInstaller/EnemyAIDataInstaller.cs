@@ -22,12 +22,10 @@ namespace MELRERO.AIs.Installer.PureInstaller
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 900997, XrefRangeEnd = 901041, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         public override unsafe void InstallBindings()
         {
-            System.IntPtr object0Ptr = this.Pointer;
             System.IntPtr exc = default;
-            System.IntPtr* args = null;
             // Resolved through the object's virtual method, so a native override is the one
             // called.
-            IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(this.Pointer, NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), object0Ptr, (void**)args, ref exc);
+            IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(this.Pointer, NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), this.Pointer, null, ref exc);
             // A native exception is rethrown here as a managed one.
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
@@ -40,10 +38,8 @@ namespace MELRERO.AIs.Installer.PureInstaller
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 901041, XrefRangeEnd = 901044, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         public unsafe EnemyAIDataInstaller() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<EnemyAIDataInstaller>.NativeClassPtr))
         {
-            System.IntPtr object0Ptr = base.Pointer;
             System.IntPtr exc = default;
-            System.IntPtr* args = null;
-            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exc);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
 
