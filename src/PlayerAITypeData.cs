@@ -27,20 +27,17 @@ namespace MELRERO.AIs.Installer
                 IntPtr value;
                 // Reads the native static field's raw object pointer into a local; the field
                 // belongs to the class, so no instance is involved.
-                IL2CPP.il2cpp_field_static_get_value(PlayerAITypeData.NativeFieldInfoPtr_Types, (void*)(&value));
-                IntPtr intPtr = value;
-                Il2CppReferenceArray<Il2CppSystem.Type> result2;
+                IL2CPP.il2cpp_field_static_get_value(PlayerAITypeData.NativeFieldInfoPtr_Types, &value);
                 // A zero pointer means the native field holds no array, so callers get null rather
                 // than a wrapper around nothing.
-                if (intPtr == IntPtr.Zero)
+                if (value == IntPtr.Zero)
                 {
-                    result2 = null;
+                    return null;
                 }
                 else
                 {
-                    result2 = new Il2CppReferenceArray<Il2CppSystem.Type>(intPtr);
+                    return new Il2CppReferenceArray<Il2CppSystem.Type>(value);
                 }
-                return result2;
             }
             set
             {
