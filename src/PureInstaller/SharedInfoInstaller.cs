@@ -30,7 +30,7 @@ namespace MELRERO.AIs.Installer.PureInstaller
 			// Resolves the override for the object's actual native class, so a native subclass's
 			// InstallBindings runs rather than always this class's.
 			IntPtr method = IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), InstallBindingsMethodPtr);
-			IL2CPP.il2cpp_runtime_invoke(method, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+			IL2CPP.il2cpp_runtime_invoke(method, instance, null, ref exception);
 			Il2CppException.RaiseExceptionIfNecessary(exception);
 		}
 
