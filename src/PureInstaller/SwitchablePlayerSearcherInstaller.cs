@@ -1,7 +1,5 @@
-using Arbor;
 using UnityEngine;
 using Zenject;
-using System.Runtime.CompilerServices;
 
 namespace MELRERO.AIs.Installer.PureInstaller
 {
